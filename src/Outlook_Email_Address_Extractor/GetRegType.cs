@@ -1,0 +1,9 @@
+namespace Outlook_Email_Address_Extractor
+{
+    enum GetRegType
+    {
+        MOLtriType,
+        MOLregType,
+        MOLexpType
+    }
+}
