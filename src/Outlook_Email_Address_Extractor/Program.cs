@@ -19,6 +19,12 @@ namespace Outlook_Email_Address_Extractor
             
             // call for registration if not activated 
             GlobalData.IsRegister = PrerequisiteClass.CheckforRegistered();
+            if (!GlobalData.IsRegister)
+            {
+                PrerequisiteClass.ShowRegistration();
+                if (!GlobalData.IsRegister && !GlobalData.evaluateOn)
+                    return;
+            }
 
             Form MainFormObj = new MainForm();
             MainFormObj.Show();
