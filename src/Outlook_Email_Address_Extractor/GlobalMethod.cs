@@ -18,13 +18,19 @@ namespace Outlook_Email_Address_Extractor
         internal static void StartURL(string url)
         {
             // Opens the URL on a separate thread so a slow browser launch does not block the UI.
-            // An exception raised inside the thread is not caught by the catch below.
             Thread newt;
             try
             {
                 newt = new Thread(() =>
                 {
-                    Process.Start(url);
+                    try
+                    {
+                        Process.Start(url);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "File could not be opened.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 });
                 newt.Start();
             }
