@@ -19,7 +19,7 @@ namespace Microsoft.Office.Interop.Outlook
         {
             store = Environment.GetEnvironmentVariable("OUTLOOK_STORE");
             if (string.IsNullOrEmpty(store) || !Directory.Exists(store))
-                throw new COMException("Outlook could not be started: OUTLOOK_STORE names no mailbox folder.", unchecked((int)0x80040154));
+                throw new COMException("OUTLOOK_STORE names no mailbox folder.", unchecked((int)0x80040154));
         }
 
         public NameSpace GetNamespace(string Type)
