@@ -32,7 +32,6 @@ namespace Outlook_Email_Address_Extractor
             }
             catch (Exception ex)
             {
-                outlookNameSpace = null;
                 MessageBox.Show("Microsoft Outlook could not be started: " + ex.Message, "Outlook", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

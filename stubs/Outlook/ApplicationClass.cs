@@ -115,12 +115,13 @@ namespace Microsoft.Office.Interop.Outlook
             string last = null;
             foreach (string line in File.ReadLines(file).TakeWhile(l => l != ""))
             {
+                int colon = line.IndexOf(':');
                 if ((line[0] == ' ' || line[0] == '\t') && last != null)
                     headers[last] += " " + line.Trim();
-                else if (line.IndexOf(':') > 0)
+                else if (colon > 0)
                 {
-                    last = line.Substring(0, line.IndexOf(':')).Trim();
-                    string value = line.Substring(line.IndexOf(':') + 1).Trim();
+                    last = line.Substring(0, colon).Trim();
+                    string value = line.Substring(colon + 1).Trim();
                     headers[last] = headers.ContainsKey(last) ? headers[last] + ", " + value : value;
                 }
             }
