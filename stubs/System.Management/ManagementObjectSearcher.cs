@@ -83,11 +83,11 @@ namespace System.Management
                 if (colon > 0)
                     cpu[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
             }
+            Func<string, string> field = name => cpu.ContainsKey(name) ? cpu[name] : null;
             int family, model, stepping;
-            if (!cpu.ContainsKey("flags") || !int.TryParse(cpu.ContainsKey("cpu family") ? cpu["cpu family"] : "", out family) ||
-                !int.TryParse(cpu.ContainsKey("model") ? cpu["model"] : "", out model) ||
-                !int.TryParse(cpu.ContainsKey("stepping") ? cpu["stepping"] : "", out stepping))
-                return cpu.ContainsKey("Serial") ? cpu["Serial"] : null;
+            if (field("flags") == null || !int.TryParse(field("cpu family"), out family) ||
+                !int.TryParse(field("model"), out model) || !int.TryParse(field("stepping"), out stepping))
+                return field("Serial");
             HashSet<string> flags = new HashSet<string>(cpu["flags"].Split(' '));
             uint edx = 0;
             for (int bit = 0; bit < EdxFlags.Length; bit++)
