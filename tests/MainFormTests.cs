@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Outlook_Email_Address_Extractor;
@@ -76,6 +77,26 @@ namespace Tests
             form.chkFilter.Checked = true;
             form.txtFilter.Text = "ALPHA";
             Assert.Equal(new[] { "Ann <ann@alpha.com>", "Smith, Carl <carl@alpha.com>" }, Extract("Inbox", "Projects", "Sent"));
+        }
+
+        [Fact]
+        public void HelpWithoutABrowserShowsTheErrorAndGoesOn()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", store);
+            try
+            {
+                form.helpMenuItem.PerformClick();
+                Form box = null;
+                for (int i = 0; i < 100 && box == null; i++, Thread.Sleep(100))
+                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "File could not be opened.");
+                Assert.NotNull(box);
+                box.Invoke((Action)box.Close);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]

@@ -194,7 +194,7 @@ namespace Outlook_Email_Address_Extractor
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem helpMenu;
-        private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem helpMenuItem;
         private System.Windows.Forms.ToolStripMenuItem searchOnlineMenuItem;
         private System.Windows.Forms.Label lblFolders;
         internal System.Windows.Forms.TreeView treeFolders;
