@@ -18,10 +18,9 @@ namespace Outlook_Email_Address_Extractor
         internal static void StartURL(string url)
         {
             // Opens the URL on a separate thread so a slow browser launch does not block the UI.
-            Thread newt;
             try
             {
-                newt = new Thread(() =>
+                new Thread(() =>
                 {
                     try
                     {
@@ -31,8 +30,7 @@ namespace Outlook_Email_Address_Extractor
                     {
                         MessageBox.Show(ex.Message, "File could not be opened.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
-                });
-                newt.Start();
+                }).Start();
             }
             catch (System.Exception ex)
             {

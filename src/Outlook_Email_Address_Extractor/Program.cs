@@ -26,8 +26,7 @@ namespace Outlook_Email_Address_Extractor
                     return;
             }
 
-            Form MainFormObj = new MainForm();
-            MainFormObj.Show();
+            new MainForm().Show();
             // The message loop is not tied to the form, so closing it does not end the process
             // unless Application.Exit is called.
             Application.Run();
